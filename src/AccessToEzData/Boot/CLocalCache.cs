@@ -1,0 +1,9 @@
+namespace SybeLix
+{
+  public class CLocalCache
+  {
+    public BCLocalCache_Clients Clients;
+    public BCLocalCache_ItemExtrasPriceList ItemExtrasPriceList;
+
+  }
+}
