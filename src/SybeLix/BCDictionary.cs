@@ -1,4 +1,3 @@
-using EldeTro;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -1,5 +1,4 @@
 using EZCommon;
-using EZCommon.Reports;
 
 namespace SybeLix
 {

@@ -1,10 +1,12 @@
 using EZCommon;
 using EZCommon.Cache;
-using EZCommon.Cash_Registrer;
-using EZCommon.Reports;
 
 namespace SybeLix
 {
+	public class bxItemExtrasPriceList
+	{
+	}
+
 	public abstract class BCLocalCache_ItemExtrasPriceList
 	{
 		

@@ -1,7 +1,4 @@
 using EZCommon;
-using EzModel.Data.Types;
-using EZCommon.Levaya;
-using EZCommon.Marketing;
 
 namespace SybeLix
 {

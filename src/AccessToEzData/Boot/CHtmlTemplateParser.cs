@@ -72,7 +72,7 @@ namespace SybeLix
 			}
 			catch (Exception ex)
 			{
-        EZCommon.CLogger.LogErr("", ex);
+        CLogger.LogErr("", ex);
 			}
 			return sRes;
 		}

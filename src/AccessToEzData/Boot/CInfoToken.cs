@@ -4,17 +4,10 @@ using System.Xml;
 using System.Data;
 using System.Security.Cryptography;
 using EZCommon;
-using EZCommon.Members;
 using System.Windows.Forms;
 using System.Collections;
-using EZCommon.Login;
-using EZCommon.Cash_Registrer;
 using System.Threading;
-using EZCommon.Reports;
-using EzModel.Data.Types;
-using EZCommon.Specific;
 using System.Collections.Generic;
-using EZCommon.Microsoft.Office.Interop;
 
 namespace SybeLix
 {
@@ -241,7 +234,7 @@ namespace SybeLix
 		public DataSet dsCurrency = new DataSet();
     public Array aExchangeRates;
     public CProxyDetails ProxyDetails;
-    public EZCommon.BCDictionary Dictionary;
+    public BCDictionary Dictionary;
     public BCMsgs Msgs;
     public BCMyPosPrinter PosPrinter;
     public BCPrintSettings PrintSettings;

@@ -1,13 +1,28 @@
 using EZCommon;
-using EZCommon.Correspondence;
-using EZCommon.Network;
-using EZCommon.Reports;
-using EzModel.Data.Types;
 using System;
 using System.Management;
 
 namespace SybeLix
 {
+  public class CItemBranchs
+  {
+    public Int16 iItemBranchId;
+  }
+
+  public class CItem
+  {
+    public Int16 iItemId;
+    public Int16 iInvoiceItemId;
+    public Int16 iMailItemId;
+    public Int16 iCallCntrItemId;
+    public int iParentItemId;
+    public int iRealParentItemId;
+    public bool bHeadOffice;
+    public bool bSlave;
+    public bool bForeignItem;
+    public CItemBranchs ItemBranchs;
+  }
+
   public abstract class BCPosPrintLine
   {
     protected BCPosPrintLine() { }

@@ -4,13 +4,6 @@ using System.Web;
 using System.Windows.Forms;
 
 using EZCommon;
-using EZCommon.Data.SQL;
-using EZCommon.Enum;
-using EZCommon.Items;
-using EZCommon.Login;
-using EZCommon.Rami;
-using EzModel.Data.Types;
-using EZCommon.Reports;
 
 namespace SybeLix
 {

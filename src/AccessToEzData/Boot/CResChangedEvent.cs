@@ -1,7 +1,6 @@
 using EZCommon;
 using System;
 using System.Windows.Forms;
-using EzModel.Data.Types;
 
 namespace SybeLix
 {

@@ -1,0 +1,10 @@
+namespace SybeLix
+{
+    public enum eCurrency_t
+    {
+        ILS,
+        USD,
+        EUR,
+        GBP
+    }
+}

@@ -1,0 +1,6 @@
+namespace SybeLix
+{
+    public enum eDir_t
+    {
+    }
+}

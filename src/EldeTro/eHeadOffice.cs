@@ -1,0 +1,9 @@
+namespace SybeLix
+{
+    public enum eHeadOffice_t
+    {
+        Regular,
+        Base,
+        Slave
+    }
+}

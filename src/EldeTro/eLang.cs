@@ -1,0 +1,8 @@
+namespace SybeLix
+{
+    public enum eLang_t
+    {
+        he,
+        eEnUs
+    }
+}

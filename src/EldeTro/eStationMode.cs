@@ -1,0 +1,6 @@
+namespace SybeLix
+{
+    public enum eStationMode_t
+    {
+    }
+}
