@@ -21,7 +21,7 @@ namespace SybeLix
     }
 
     [System.Runtime.InteropServices.DllImport("kernel32.dll")]
-    public static extern long GetDriveType(string driveLetter);
+    public static extern uint GetDriveType(string driveLetter);
 
     public static void InputLang(string sLang)
     {
