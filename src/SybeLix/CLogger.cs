@@ -74,15 +74,12 @@ namespace SybeLix
         }
         public static void LogErr(string sDataDir, string sInfo, Exception e)
         {
-            string sMessage = "";
-            sMessage = e.Message;
-            LogErr(sDataDir, sInfo, sMessage);
+            LogErr(sDataDir, sInfo, e.Message);
         }
         public static void LogErr_InnerException(string sInfo, Exception e)
         {
             Exception eCur = e;
-            string sErrMsg = "";
-            sErrMsg = e.Message;
+            string sErrMsg = e.Message;
 
             while (eCur != null)
             {

@@ -27,7 +27,7 @@ namespace SybeLix
 		{
 			set
 			{	
-				_Tokens = value.Split(Convert.ToChar("|"));
+				_Tokens = value.Split('|');
 			} 
 		}
 
@@ -35,7 +35,7 @@ namespace SybeLix
 		{
 			set
 			{
-				_Values = value.Split(Convert.ToChar("|"));
+				_Values = value.Split('|');
 			}
 		}
 

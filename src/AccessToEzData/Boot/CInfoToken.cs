@@ -247,7 +247,7 @@ namespace SybeLix
       aExchangeRates = Array.CreateInstance(typeof(decimal), 4);
       for (int i = 0; i < aExchangeRates.Length; i++)
       {
-        aExchangeRates.SetValue(Convert.ToDecimal(1), i);
+        aExchangeRates.SetValue(1m, i);
       }
     }
 
@@ -411,8 +411,7 @@ namespace SybeLix
     {
       get
       {
-        CItem item = Item;
-        try { return item.ItemBranchs.iItemBranchId; }
+        try { return Item.ItemBranchs.iItemBranchId; }
         catch
         {
           return 0;
@@ -426,7 +425,7 @@ namespace SybeLix
       get
       {
         if (_lstItems == null || _lstItems.Count == 0)
-          return Convert.ToInt16(_Item.iItemId);
+          return _Item.iItemId;
         try { return ((CItem)_lstItems[_iLstIndex]).iItemId; }
         catch { return _Item.iItemId; }
       }

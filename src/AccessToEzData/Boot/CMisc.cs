@@ -190,7 +190,7 @@ namespace SybeLix
     public static Decimal DiscountPercent(Decimal cUnitPrice, Int32 iQty, Decimal cDiscount)
     {
       if (cDiscount != 0)
-        return 100 * (cDiscount / (cUnitPrice * (Decimal)iQty));
+        return 100 * (cDiscount / (cUnitPrice * iQty));
       else
         return 0;
     }
