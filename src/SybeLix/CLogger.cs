@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace SybeLix
 {
     /// <summary>
-    /// 記錄檔的紀錄。
+    /// Writes errors to the error log file.
     /// </summary>
     public static class CLogger
     {

@@ -14,11 +14,11 @@ namespace SybeLix
             try
             {
 
-                string sSeperator = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.DateSeparator;
+                string sSeparator = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.DateSeparator;
 
-                if (sSeperator == " ")
+                if (sSeparator == " ")
                 {
-                    sSeperator = "/";
+                    sSeparator = "/";
                 }
                 string sDay = dtDate.Day.ToString();
                 string sMonth = dtDate.Month.ToString();
@@ -34,7 +34,7 @@ namespace SybeLix
                 }
 
 
-                string sReturn = sMonth + sSeperator + sDay + sSeperator + sYear;
+                string sReturn = sMonth + sSeparator + sDay + sSeparator + sYear;
                 return sReturn;
 
             }

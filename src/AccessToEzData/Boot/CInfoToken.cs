@@ -189,7 +189,7 @@ namespace SybeLix
 		/// <summary>
 		/// Get the Xml Xsl path
 		/// </summary>
-		/// <param name="eLang">paths wth all the languages</param>
+		/// <param name="eLang">the language of the path</param>
 		public string sXmlXsl_Dir(eLang_t eLang)
 		{
 			return _sXmlXslDir + Convert.ToInt32(eLang).ToString() + "\\";

@@ -162,8 +162,8 @@ namespace SybeLix
 
     public static Int32 ToInt32_Seconds(System.DateTime dtValue)
     {
-      DateTime dtYaer_2010 = Convert.ToDateTime("2010-01-01");
-      TimeSpan span = dtValue - dtYaer_2010;
+      DateTime dtYear_2010 = Convert.ToDateTime("2010-01-01");
+      TimeSpan span = dtValue - dtYear_2010;
       return span.Days * 24 * 60 * 60 + span.Hours * 60 * 60 + span.Minutes * 60 + span.Seconds;
 
     }
